@@ -1,6 +1,6 @@
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using MELRERO.Geometry.Domain;
+using ST.Geometry.Domain;
 using System;
 using UnityEngine;
 

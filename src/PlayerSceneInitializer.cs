@@ -3,13 +3,9 @@
 
 using System;
 using System.Runtime.CompilerServices;
-using Il2CppInterop.Common;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Injection;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
-using Il2CppInterop.Runtime.Runtime;
 using ST.Geometry.Domain;
 using ST.Input.Domain;
 
