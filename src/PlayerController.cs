@@ -29,6 +29,36 @@ namespace MELRERO.Scenes.PlayerCreator
             return *(Vector3*)IL2CPP.il2cpp_object_unbox(intPtr3);
         }
 
+        [CallerCount(0)]
+        public virtual void SetPosition(Vector3 position)
+        {
+            InvokeWithValue(PlayerController.NativeMethodInfoPtr_SetPosition_Public_Virtual_Final_New_Void_Vector3_0, position);
+        }
+
+        [CallerCount(0)]
+        public virtual void SetDirection(Vector2 direction)
+        {
+            InvokeWithValue(PlayerController.NativeMethodInfoPtr_SetDirection_Public_Virtual_Final_New_Void_Vector2_0, direction);
+        }
+
+        [CallerCount(0)]
+        public virtual void SetFaceDirection(Vector2 faceDirection)
+        {
+            InvokeWithValue(PlayerController.NativeMethodInfoPtr_SetFaceDirection_Public_Virtual_Final_New_Void_Vector2_0, faceDirection);
+        }
+
+        private unsafe void InvokeWithValue<T>(IntPtr method, T value) where T : unmanaged
+        {
+            IntPtr intPtr2 = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr intPtr4 = default(IntPtr);
+            // One slot for the one argument: a value type goes in as a pointer to the value, as the
+            // native method takes it.
+            void** ptr = stackalloc void*[1];
+            ptr[0] = &value;
+            IL2CPP.il2cpp_runtime_invoke(method, intPtr2, ptr, ref intPtr4);
+            Il2CppException.RaiseExceptionIfNecessary(intPtr4);
+        }
+
         [CallerCount(290)]
         [CachedScanResults(RefRangeStart = 19025, RefRangeEnd = 19315, XrefRangeStart = 19025, XrefRangeEnd = 19315, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe PlayerController()

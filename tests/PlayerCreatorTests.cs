@@ -57,16 +57,29 @@ public class PlayerCreatorTests
     }
 
     [Fact]
-    public void GetCurrentPosition_returns_a_copy_of_the_native_position()
+    public void PlayerController_moves_and_turns_the_player_through_its_parts()
     {
         IntPtr position = GameAssembly.NewPosition(new Vector3(1, 2, 3));
-        var controller = new PlayerController { _movingPosition = new IMovingPosition(position) };
-        controller._characterPositionSetter = new ICharacterPositionSetter(position);
+        IntPtr direction = GameAssembly.NewDirection(new Vector2(1, 0));
+        IntPtr faceDirection = GameAssembly.NewDirection(new Vector2(1, 0));
+        var controller = new PlayerController
+        {
+            _movingPosition = new IMovingPosition(position),
+            _characterPositionSetter = new ICharacterPositionSetter(position),
+            _directionSetter = new IDirectionSetter(direction),
+            _faceDirectionSetter = new IDirectionSetter(faceDirection),
+        };
+        Assert.Equal([position, position, direction, faceDirection], new[] { controller._movingPosition.Pointer,
+            controller._characterPositionSetter.Pointer, controller._directionSetter.Pointer, controller._faceDirectionSetter.Pointer });
 
         Vector3 before = controller.GetCurrentPosition();
-        IL2CPP.Invoke(position, "SetPosition", IL2CPP.il2cpp_object_unbox(IL2CPP.Box(new Vector3(7, 8, 9))));
+        controller.SetPosition(new Vector3(7, 8, 9));
+        controller.SetDirection(new Vector2(0, 1));
+        controller.SetFaceDirection(new Vector2(-1, 0));
 
         Assert.Equal(new Vector3(1, 2, 3), before);
         Assert.Equal(new Vector3(7, 8, 9), controller.GetCurrentPosition());
+        Assert.Equal(new Vector2(0, 1), new IDirectionGetter(direction).GetDirection());
+        Assert.Equal(new Vector2(-1, 0), new IDirectionGetter(faceDirection).GetDirection());
     }
 }
