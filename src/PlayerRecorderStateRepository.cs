@@ -36,10 +36,17 @@ namespace MELRERO.Scenes.PlayerCreator
 
         public virtual void SnapShot()
         {
+            _position = _movingPosition.GetCurrentPosition();
+            _direction = _directionGetter.GetDirection();
+            _faceDirection = _faceDirectionGetter.GetDirection();
         }
 
         public virtual void InstantiatePlayer(DiContainer diContainer)
         {
+            var playerController = diContainer.InstantiatePrefab(_playerPrefab).GetComponent<PlayerController>();
+            playerController.SetPosition(_position);
+            playerController.SetDirection(_direction);
+            playerController.SetFaceDirection(_faceDirection);
         }
 
         /// <summary>

@@ -62,13 +62,7 @@ public class PlayerCreatorTests
         IntPtr position = GameAssembly.NewPosition(new Vector3(1, 2, 3));
         IntPtr direction = GameAssembly.NewDirection(new Vector2(1, 0));
         IntPtr faceDirection = GameAssembly.NewDirection(new Vector2(1, 0));
-        var controller = new PlayerController
-        {
-            _movingPosition = new IMovingPosition(position),
-            _characterPositionSetter = new ICharacterPositionSetter(position),
-            _directionSetter = new IDirectionSetter(direction),
-            _faceDirectionSetter = new IDirectionSetter(faceDirection),
-        };
+        var controller = Wire(new PlayerController(), position, direction, faceDirection);
         Assert.Equal([position, position, direction, faceDirection], new[] { controller._movingPosition.Pointer,
             controller._characterPositionSetter.Pointer, controller._directionSetter.Pointer, controller._faceDirectionSetter.Pointer });
 
@@ -81,5 +75,50 @@ public class PlayerCreatorTests
         Assert.Equal(new Vector3(7, 8, 9), controller.GetCurrentPosition());
         Assert.Equal(new Vector2(0, 1), new IDirectionGetter(direction).GetDirection());
         Assert.Equal(new Vector2(-1, 0), new IDirectionGetter(faceDirection).GetDirection());
+    }
+
+    [Fact]
+    public void InstantiatePlayer_rebuilds_the_player_as_it_stood_at_the_snapshot()
+    {
+        IntPtr position = GameAssembly.NewPosition(new Vector3(1, 2, 3));
+        IntPtr direction = GameAssembly.NewDirection(new Vector2(1, 0));
+        IntPtr faceDirection = GameAssembly.NewDirection(new Vector2(1, 0));
+        var player = Wire(new PlayerController(), position, direction, faceDirection);
+        IntPtr prefabPosition = GameAssembly.NewPosition(new Vector3(0, 0, 0));
+        IntPtr prefabDirection = GameAssembly.NewDirection(new Vector2(0, 0));
+        IntPtr prefabFaceDirection = GameAssembly.NewDirection(new Vector2(0, 0));
+        var prefab = new GameObject();
+        Wire(prefab.AddComponent<PlayerController>(), prefabPosition, prefabDirection, prefabFaceDirection);
+        var repository = new PlayerRecorderStateRepository(prefab, null);
+        new PlayerSceneInitializer
+        {
+            _playerInitialize = new IPlayerInitialize(GameAssembly.NewPlayerInitialize(repository.SetPlayerData)),
+            _movingPosition = new IMovingPosition(position),
+            _directionGetter = new IDirectionGetter(direction),
+            _faceDirectionGetter = new IDirectionGetter(faceDirection),
+        }.Awake();
+
+        player.SetPosition(new Vector3(4, 5, 6));
+        player.SetDirection(new Vector2(0, 1));
+        player.SetFaceDirection(new Vector2(0, -1));
+        repository.SnapShot();
+        player.SetPosition(new Vector3(9, 9, 9));
+        player.SetDirection(new Vector2(-1, 0));
+        player.SetFaceDirection(new Vector2(-1, 0));
+        repository.InstantiatePlayer(new Zenject.DiContainer());
+
+        // The rebuilt player's fields point at the prefab's parts.
+        Assert.Equal(new Vector3(4, 5, 6), new IMovingPosition(prefabPosition).GetCurrentPosition());
+        Assert.Equal(new Vector2(0, 1), new IDirectionGetter(prefabDirection).GetDirection());
+        Assert.Equal(new Vector2(0, -1), new IDirectionGetter(prefabFaceDirection).GetDirection());
+    }
+
+    private static PlayerController Wire(PlayerController controller, IntPtr position, IntPtr direction, IntPtr faceDirection)
+    {
+        controller._movingPosition = new IMovingPosition(position);
+        controller._characterPositionSetter = new ICharacterPositionSetter(position);
+        controller._directionSetter = new IDirectionSetter(direction);
+        controller._faceDirectionSetter = new IDirectionSetter(faceDirection);
+        return controller;
     }
 }
