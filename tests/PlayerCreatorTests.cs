@@ -15,9 +15,7 @@ public class PlayerCreatorTests
     [Fact]
     public void Awake_hands_the_scenes_sources_in_order_to_the_player_initialize()
     {
-        IntPtr position = GameAssembly.NewPosition(new Vector3(1, 2, 3));
-        IntPtr direction = GameAssembly.NewDirection(new Vector2(1, 0));
-        IntPtr faceDirection = GameAssembly.NewDirection(new Vector2(0, 1));
+        var (position, direction, faceDirection) = NewParts(new Vector3(1, 2, 3), new Vector2(1, 0));
         IntPtr inputSwitch = GameAssembly.NewInputSwitch();
         var handed = new List<IntPtr>();
         var initializer = new PlayerSceneInitializer();
@@ -39,8 +37,7 @@ public class PlayerCreatorTests
     [Fact]
     public void SetPlayerData_runs_the_objects_own_class_with_its_four_arguments_and_raises_its_exception()
     {
-        IntPtr position = GameAssembly.NewPosition(new Vector3(1, 2, 3));
-        IntPtr direction = GameAssembly.NewDirection(new Vector2(1, 0));
+        var (position, direction, _) = NewParts(new Vector3(1, 2, 3), new Vector2(1, 0));
         IntPtr inputSwitch = GameAssembly.NewInputSwitch();
         var handed = new List<IntPtr>();
         var playerInitialize = new IPlayerInitialize(GameAssembly.NewPlayerInitialize((m, d, f, s) =>
@@ -59,66 +56,66 @@ public class PlayerCreatorTests
     [Fact]
     public void PlayerController_moves_and_turns_the_player_through_its_parts()
     {
-        IntPtr position = GameAssembly.NewPosition(new Vector3(1, 2, 3));
-        IntPtr direction = GameAssembly.NewDirection(new Vector2(1, 0));
-        IntPtr faceDirection = GameAssembly.NewDirection(new Vector2(1, 0));
-        var controller = Wire(new PlayerController(), position, direction, faceDirection);
-        Assert.Equal([position, position, direction, faceDirection], new[] { controller._movingPosition.Pointer,
+        var parts = NewParts(new Vector3(1, 2, 3), new Vector2(1, 0));
+        var controller = Wire(new PlayerController(), parts);
+        Assert.Equal([parts.Position, parts.Position, parts.Direction, parts.FaceDirection], new[] { controller._movingPosition.Pointer,
             controller._characterPositionSetter.Pointer, controller._directionSetter.Pointer, controller._faceDirectionSetter.Pointer });
 
         Vector3 before = controller.GetCurrentPosition();
-        controller.SetPosition(new Vector3(7, 8, 9));
-        controller.SetDirection(new Vector2(0, 1));
-        controller.SetFaceDirection(new Vector2(-1, 0));
+        Move(controller, new Vector3(7, 8, 9), new Vector2(0, 1), new Vector2(-1, 0));
 
         Assert.Equal(new Vector3(1, 2, 3), before);
         Assert.Equal(new Vector3(7, 8, 9), controller.GetCurrentPosition());
-        Assert.Equal(new Vector2(0, 1), new IDirectionGetter(direction).GetDirection());
-        Assert.Equal(new Vector2(-1, 0), new IDirectionGetter(faceDirection).GetDirection());
+        Assert.Equal(new Vector2(0, 1), new IDirectionGetter(parts.Direction).GetDirection());
+        Assert.Equal(new Vector2(-1, 0), new IDirectionGetter(parts.FaceDirection).GetDirection());
     }
 
     [Fact]
     public void InstantiatePlayer_rebuilds_the_player_as_it_stood_at_the_snapshot()
     {
-        IntPtr position = GameAssembly.NewPosition(new Vector3(1, 2, 3));
-        IntPtr direction = GameAssembly.NewDirection(new Vector2(1, 0));
-        IntPtr faceDirection = GameAssembly.NewDirection(new Vector2(1, 0));
-        var player = Wire(new PlayerController(), position, direction, faceDirection);
-        IntPtr prefabPosition = GameAssembly.NewPosition(new Vector3(0, 0, 0));
-        IntPtr prefabDirection = GameAssembly.NewDirection(new Vector2(0, 0));
-        IntPtr prefabFaceDirection = GameAssembly.NewDirection(new Vector2(0, 0));
+        var live = NewParts(new Vector3(1, 2, 3), new Vector2(1, 0));
+        var player = Wire(new PlayerController(), live);
         var prefab = new GameObject();
-        Wire(prefab.AddComponent<PlayerController>(), prefabPosition, prefabDirection, prefabFaceDirection);
+        var prefabParts = NewParts(new Vector3(0, 0, 0), new Vector2(0, 0));
+        Wire(prefab.AddComponent<PlayerController>(), prefabParts);
         var repository = new PlayerRecorderStateRepository(prefab, null);
         new PlayerSceneInitializer
         {
             _playerInitialize = new IPlayerInitialize(GameAssembly.NewPlayerInitialize(repository.SetPlayerData)),
-            _movingPosition = new IMovingPosition(position),
-            _directionGetter = new IDirectionGetter(direction),
-            _faceDirectionGetter = new IDirectionGetter(faceDirection),
+            _movingPosition = new IMovingPosition(live.Position),
+            _directionGetter = new IDirectionGetter(live.Direction),
+            _faceDirectionGetter = new IDirectionGetter(live.FaceDirection),
         }.Awake();
 
-        player.SetPosition(new Vector3(4, 5, 6));
-        player.SetDirection(new Vector2(0, 1));
-        player.SetFaceDirection(new Vector2(0, -1));
+        Move(player, new Vector3(4, 5, 6), new Vector2(0, 1), new Vector2(0, -1));
         repository.SnapShot();
-        player.SetPosition(new Vector3(9, 9, 9));
-        player.SetDirection(new Vector2(-1, 0));
-        player.SetFaceDirection(new Vector2(-1, 0));
+        Move(player, new Vector3(9, 9, 9), new Vector2(-1, 0), new Vector2(-1, 0));
         repository.InstantiatePlayer(new Zenject.DiContainer());
 
         // The rebuilt player's fields point at the prefab's parts.
-        Assert.Equal(new Vector3(4, 5, 6), new IMovingPosition(prefabPosition).GetCurrentPosition());
-        Assert.Equal(new Vector2(0, 1), new IDirectionGetter(prefabDirection).GetDirection());
-        Assert.Equal(new Vector2(0, -1), new IDirectionGetter(prefabFaceDirection).GetDirection());
+        Assert.Equal(new Vector3(4, 5, 6), new IMovingPosition(prefabParts.Position).GetCurrentPosition());
+        Assert.Equal(new Vector2(0, 1), new IDirectionGetter(prefabParts.Direction).GetDirection());
+        Assert.Equal(new Vector2(0, -1), new IDirectionGetter(prefabParts.FaceDirection).GetDirection());
     }
 
-    private static PlayerController Wire(PlayerController controller, IntPtr position, IntPtr direction, IntPtr faceDirection)
+    private record Parts(IntPtr Position, IntPtr Direction, IntPtr FaceDirection);
+
+    private static Parts NewParts(Vector3 position, Vector2 direction) =>
+        new(GameAssembly.NewPosition(position), GameAssembly.NewDirection(direction), GameAssembly.NewDirection(direction));
+
+    private static PlayerController Wire(PlayerController controller, Parts parts)
     {
-        controller._movingPosition = new IMovingPosition(position);
-        controller._characterPositionSetter = new ICharacterPositionSetter(position);
-        controller._directionSetter = new IDirectionSetter(direction);
-        controller._faceDirectionSetter = new IDirectionSetter(faceDirection);
+        controller._movingPosition = new IMovingPosition(parts.Position);
+        controller._characterPositionSetter = new ICharacterPositionSetter(parts.Position);
+        controller._directionSetter = new IDirectionSetter(parts.Direction);
+        controller._faceDirectionSetter = new IDirectionSetter(parts.FaceDirection);
         return controller;
+    }
+
+    private static void Move(PlayerController player, Vector3 position, Vector2 direction, Vector2 faceDirection)
+    {
+        player.SetPosition(position);
+        player.SetDirection(direction);
+        player.SetFaceDirection(faceDirection);
     }
 }
