@@ -68,10 +68,12 @@ namespace Il2CppInterop.Runtime
 
         private static ClassInfo ClassOf(IntPtr obj) => Target<ClassInfo>(obj == IntPtr.Zero ? IntPtr.Zero : *(IntPtr*)obj);
 
+        private static string Key(string assemblyName, string namespaze, string className) => $"{assemblyName}/{namespaze}.{className}";
+
         private static int SizeOf(IntPtr klass) => (1 + Target<ClassInfo>(klass).Fields.Count) * IntPtr.Size;
 
         public static IntPtr GetIl2CppClass(string assemblyName, string namespaze, string className) =>
-            Classes.GetValueOrDefault($"{assemblyName}/{namespaze}.{className}");
+            Classes.GetValueOrDefault(Key(assemblyName, namespaze, className));
 
         public static IntPtr GetIl2CppField(IntPtr klass, string fieldName) =>
             klass == IntPtr.Zero ? IntPtr.Zero : Target<ClassInfo>(klass).Fields.GetValueOrDefault(fieldName);
@@ -125,7 +127,7 @@ namespace Il2CppInterop.Runtime
         {
             var offsets = new Dictionary<string, IntPtr>();
             for (int i = 0; i < fields.Length; i++) offsets[fields[i]] = Handle(new FieldInfo((uint)((i + 1) * IntPtr.Size)));
-            return Classes[$"{assemblyName}/{namespaze}.{className}"] = Handle(new ClassInfo(offsets, new(), new()));
+            return Classes[Key(assemblyName, namespaze, className)] = Handle(new ClassInfo(offsets, new(), new()));
         }
 
         public static void RegisterMethod(IntPtr klass, int token, string name, NativeMethodBody body)
