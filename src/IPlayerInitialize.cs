@@ -19,7 +19,7 @@ namespace MELRERO.Scenes.PlayerCreator
 		public virtual unsafe void SetPlayerData(IMovingPosition movingPosition, IDirectionGetter direction, IDirectionGetter faceDirection, IFieldInputSwitch fieldInputSwitch)
 		{
 			Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exc = default(IntPtr);
 			// Four slots, one per argument, in the order the native method declares them; a null
 			// argument is passed through as a zero pointer.
 			IntPtr* ptr = stackalloc IntPtr[4];
@@ -29,9 +29,9 @@ namespace MELRERO.Scenes.PlayerCreator
 			ptr[3] = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(fieldInputSwitch);
 			// Resolves the override on the actual native object before invoking, since the
 			// interface method itself is abstract; argument order must match the native signature.
-			IntPtr obj = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), IPlayerInitialize.NativeMethodInfoPtr_SetPlayerData_Public_Abstract_Virtual_New_Void_IMovingPosition_IDirectionGetter_IDirectionGetter_IFieldInputSwitch_0), Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+			Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), IPlayerInitialize.NativeMethodInfoPtr_SetPlayerData_Public_Abstract_Virtual_New_Void_IMovingPosition_IDirectionGetter_IDirectionGetter_IFieldInputSwitch_0), Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
 			// Turns any exception the runtime reported into a managed throw.
-			global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
 		public IPlayerInitialize(IntPtr pointer) : base(pointer)
