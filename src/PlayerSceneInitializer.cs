@@ -32,7 +32,7 @@ namespace MELRERO.Scenes.PlayerCreator
                 IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(PlayerSceneInitializer.NativeFieldInfoPtr__playerInitialize);
                 IntPtr obj = *((IntPtr*) ptr);
                 // A zero reference gives null rather than a wrapper around a null pointer.
-                return (obj == (IntPtr) 0) ? null : new IPlayerInitialize(obj);
+                return (obj == IntPtr.Zero) ? null : new IPlayerInitialize(obj);
             }
             
             set
@@ -53,7 +53,7 @@ namespace MELRERO.Scenes.PlayerCreator
             {
                 IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(PlayerSceneInitializer.NativeFieldInfoPtr__movingPosition);
                 IntPtr obj = *((IntPtr*) ptr);
-                return (obj == (IntPtr) 0) ? null : new ST.Geometry.Domain.IMovingPosition(obj);
+                return (obj == IntPtr.Zero) ? null : new ST.Geometry.Domain.IMovingPosition(obj);
             }
             
             set
@@ -72,7 +72,7 @@ namespace MELRERO.Scenes.PlayerCreator
             {
                 IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(PlayerSceneInitializer.NativeFieldInfoPtr__directionGetter);
                 IntPtr obj = *((IntPtr*) ptr);
-                return (obj == (IntPtr) 0) ? null : new ST.Geometry.Domain.IDirectionGetter(obj);
+                return (obj == IntPtr.Zero) ? null : new ST.Geometry.Domain.IDirectionGetter(obj);
             }
             
             set
@@ -95,7 +95,7 @@ namespace MELRERO.Scenes.PlayerCreator
             {
                 IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(PlayerSceneInitializer.NativeFieldInfoPtr__faceDirectionGetter);
                 IntPtr obj = *((IntPtr*) ptr);
-                return (obj == (IntPtr) 0) ? null : new ST.Geometry.Domain.IDirectionGetter(obj);
+                return (obj == IntPtr.Zero) ? null : new ST.Geometry.Domain.IDirectionGetter(obj);
             }
             
             set
@@ -114,7 +114,7 @@ namespace MELRERO.Scenes.PlayerCreator
             {
                 IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(PlayerSceneInitializer.NativeFieldInfoPtr__fieldInputSwitch);
                 IntPtr obj = *((IntPtr*) ptr);
-                return (obj == (IntPtr) 0) ? null : new ST.Input.Domain.IFieldInputSwitch(obj);
+                return (obj == IntPtr.Zero) ? null : new ST.Input.Domain.IFieldInputSwitch(obj);
             }
             
             set
@@ -131,13 +131,12 @@ namespace MELRERO.Scenes.PlayerCreator
         {
             // Throws before the invoke if this wrapper has no native object behind it.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr num = default;
+            IntPtr exc = default;
             // Awake takes no arguments, so the argument array is null.
-            void** param = null;
-            IL2CPP.il2cpp_runtime_invoke(PlayerSceneInitializer.NativeMethodInfoPtr_Awake_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)param, ref num);
-            // num receives any exception the native call threw, and it is rethrown here as a
+            IL2CPP.il2cpp_runtime_invoke(PlayerSceneInitializer.NativeMethodInfoPtr_Awake_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+            // exc receives any exception the native call threw, and it is rethrown here as a
             // managed exception.
-            Il2CppException.RaiseExceptionIfNecessary(num);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
         private static readonly IntPtr NativeMethodInfoPtr_Awake_Private_Void_0;
@@ -146,12 +145,11 @@ namespace MELRERO.Scenes.PlayerCreator
         [CachedScanResults(RefRangeStart = 19025, RefRangeEnd = 19315, XrefRangeStart = 19025, XrefRangeEnd = 19315, MetadataInitTokenRva = 0x0, MetadataInitFlagRva = 0x0)]
         public unsafe PlayerSceneInitializer() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<MELRERO.Scenes.PlayerCreator.PlayerSceneInitializer>.NativeClassPtr))
         {
-            IntPtr num = default;
-            void** param = null;
-            IL2CPP.il2cpp_runtime_invoke(PlayerSceneInitializer.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)param, ref num);
+            IntPtr exc = default;
+            IL2CPP.il2cpp_runtime_invoke(PlayerSceneInitializer.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
             // A native constructor failure surfaces here as a managed exception, after the native
             // object has already been allocated.
-            Il2CppException.RaiseExceptionIfNecessary(num);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
         }
         
         private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_0;
