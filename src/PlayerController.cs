@@ -16,17 +16,17 @@ namespace MELRERO.Scenes.PlayerCreator
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 906851, XrefRangeEnd = 906854, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe virtual Vector3 GetCurrentPosition()
         {
-            IntPtr intPtr2 = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr intPtr4 = default(IntPtr);
+            IntPtr thisPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr exc = default(IntPtr);
             // No arguments are passed because the native method takes none. The runtime writes any
-            // thrown exception into intPtr4.
-            IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(PlayerController.NativeMethodInfoPtr_GetCurrentPosition_Public_Virtual_Final_New_Vector3_0, intPtr2, (void**)null, ref intPtr4);
+            // thrown exception into exc.
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(PlayerController.NativeMethodInfoPtr_GetCurrentPosition_Public_Virtual_Final_New_Vector3_0, thisPtr, null, ref exc);
             // This check has to run before unboxing, because a native call that throws leaves no
             // result object to unbox.
-            Il2CppException.RaiseExceptionIfNecessary(intPtr4);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
             // The runtime returns the Vector3 boxed. Dereferencing the unboxed pointer copies it
             // out, so later moves of the native character do not change the returned value.
-            return *(Vector3*)IL2CPP.il2cpp_object_unbox(intPtr3);
+            return *(Vector3*)IL2CPP.il2cpp_object_unbox(result);
         }
 
         [CallerCount(0)]
@@ -49,14 +49,14 @@ namespace MELRERO.Scenes.PlayerCreator
 
         private unsafe void InvokeWithValue<T>(IntPtr method, T value) where T : unmanaged
         {
-            IntPtr intPtr2 = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr intPtr4 = default(IntPtr);
+            IntPtr thisPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr exc = default(IntPtr);
             // One slot for the one argument: a value type goes in as a pointer to the value, as the
             // native method takes it.
             void** ptr = stackalloc void*[1];
             ptr[0] = &value;
-            IL2CPP.il2cpp_runtime_invoke(method, intPtr2, ptr, ref intPtr4);
-            Il2CppException.RaiseExceptionIfNecessary(intPtr4);
+            IL2CPP.il2cpp_runtime_invoke(method, thisPtr, ptr, ref exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
         [CallerCount(290)]
@@ -64,10 +64,10 @@ namespace MELRERO.Scenes.PlayerCreator
         public unsafe PlayerController()
             : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<PlayerController>.NativeClassPtr))
         {
-            IntPtr intPtr2 = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr intPtr = default(IntPtr);
-            IL2CPP.il2cpp_runtime_invoke(PlayerController.NativeMethodInfoPtr__ctor_Public_Void_0, intPtr2, (void**)null, ref intPtr);
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            IntPtr thisPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr exc = default(IntPtr);
+            IL2CPP.il2cpp_runtime_invoke(PlayerController.NativeMethodInfoPtr__ctor_Public_Void_0, thisPtr, null, ref exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
         private static readonly IntPtr NativeFieldInfoPtr__directionSetter;
